@@ -1,0 +1,53 @@
+using UnityEngine;
+
+public class MusicMute : MonoBehaviour {
+	
+	// Use this for initialization
+	void Awake ()
+	{
+		q = 0;
+	}
+	public UISprite sound;
+	// Update is called once per frame
+	void Update ()
+	{
+		if (sound) {
+			
+			if(q == 1)
+			{
+				sound.spriteName = "sound off";
+			}
+			else if(q == 0)
+			{
+				sound.spriteName = "sound";
+			}
+		}
+	}
+	/// <summary>
+	/// Sound toggles q between 0 (sound on) and 1 (muted). Update sets the icon from q each frame.
+	/// </summary>
+	private int q = 0;
+	public void Sound()
+	{
+		// Only AudioSources that exist at the time of the click are muted or unmuted.
+		AudioSource[] audios = GameObject.FindObjectsOfType<AudioSource>();
+		if (q ==0)
+		{
+			
+			for (int i = 0; i < audios.Length; i++)
+			{
+				audios[i].mute=true;
+			}
+			q = 1;
+		}
+		else if (q ==1)
+		{
+			
+			for (int i = 0; i < audios.Length; i++)
+			{
+				audios[i].mute=false;
+			}
+			q = 0;
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+
+public class SoundMute : MonoBehaviour {
+
+	/// <summary>
+	/// 0 means sound is on and 1 means muted. Update sets the icon from it.
+	/// </summary>
+	private int j;
+
+	public UISprite sound;
+
+	public UISprite panel;
+
+	private void Awake (){
+		
+		j = 0;
+		panel.alpha = 0f; 
+	}
+
+	void Update () {
+		// Escape is the Android back key. Showing the panel opens the quit prompt.
+		if (Input.GetKey (KeyCode.Escape)) {
+			   
+				
+				panel.alpha = 1f; 
+				
+				
+			}
+
+		if(sound)
+		{
+			if(j==1)
+			{
+
+				sound.spriteName = "music off";
+			}
+			else if(j==0)
+			{
+				sound.spriteName = "music";
+			}
+		}
+	}
+	
+	public void Sound()
+	{
+		// Only sources that exist now are toggled. Sources created later are not affected.
+		AudioSource[] s = GameObject.FindObjectsOfType<AudioSource>() as AudioSource[];
+
+		if(j==0)
+		{
+			for(int i = 0; i<s.Length; i++)
+			{
+				s[i].mute = true;
+			}
+			j = 1;
+		}
+		else if(j==1)
+		{
+			for(int i = 0; i<s.Length; i++)
+			{
+				s[i].mute = false;
+			}
+			j = 0;
+		}
+	}
+
+	public void Yes (){
+
+		Application.Quit ();
+	}
+
+	public void No (){
+
+		panel.alpha = 0f; 
+
+	}
+}
