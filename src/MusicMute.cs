@@ -5,7 +5,6 @@ public class MusicMute : MonoBehaviour {
 	// Use this for initialization
 	void Awake ()
 	{
-		q = 0;
 	}
 	public UISprite sound;
 	// Update is called once per frame
@@ -26,7 +25,7 @@ public class MusicMute : MonoBehaviour {
 	/// <summary>
 	/// Sound toggles q between 0 (sound on) and 1 (muted). Update sets the icon from q each frame.
 	/// </summary>
-	private int q = 0;
+	private static int q = 0;
 	public void Sound()
 	{
 		// Only AudioSources that exist at the time of the click are muted or unmuted.

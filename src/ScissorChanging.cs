@@ -19,10 +19,9 @@ public class ScissorChanging : MonoBehaviour {
         if (ScissorCheck.scc == 1)
         {
             ob -= Time.deltaTime;
-            if (ob == 0f)
+            if (ob <= 0f && ob > -2f)
             {
                 s.spriteName = "Scissor1";
-                ob = 4f;
             }
             else if (ob <= -2f)
             {

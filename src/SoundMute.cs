@@ -5,7 +5,7 @@ public class SoundMute : MonoBehaviour {
 	/// <summary>
 	/// 0 means sound is on and 1 means muted. Update sets the icon from it.
 	/// </summary>
-	private int j;
+	private static int j;
 
 	public UISprite sound;
 
@@ -13,7 +13,6 @@ public class SoundMute : MonoBehaviour {
 
 	private void Awake (){
 		
-		j = 0;
 		panel.alpha = 0f; 
 	}
 

@@ -18,7 +18,7 @@ public class StartTouch : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		
+		cont = 0;
 		anim = bott.GetComponent<Animator>();
 		// chal needs at least four entries.
 		for (int i = 0; i < 4; i++) {

@@ -99,7 +99,7 @@ public class Jobs
 	[Fact]
 	public void BottleGoesOnlyAfterThreePointSevenSeconds ()
 	{
-		StartTouch.cont = 0;
+		StartTouch.cont = 1; // as a touch on an earlier visit leaves it
 		Run ("add StartTouch", "off StartTouch.p", "add bottleremove", "wait 1");
 		Assert.Equal (new float[4], Alphas ("StartTouch.chal", 4));
 		Run ("click StartTouch.touch");
