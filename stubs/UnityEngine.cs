@@ -175,5 +175,3 @@ namespace UnityEngine
 		}
 	}
 }
-
-namespace UnityEngine.UI { }
