@@ -12,41 +12,41 @@ public class MusicMute : MonoBehaviour {
 	{
 		if (sound) {
 			
-			if(q == 1)
+			if(muted == 1)
 			{
 				sound.spriteName = "sound off";
 			}
-			else if(q == 0)
+			else if(muted == 0)
 			{
 				sound.spriteName = "sound";
 			}
 		}
 	}
 	/// <summary>
-	/// Sound toggles q between 0 (sound on) and 1 (muted). Update sets the icon from q each frame.
+	/// Sound toggles muted between 0 (sound on) and 1 (muted). Update sets the icon from muted each frame.
 	/// </summary>
-	private static int q = 0;
+	private static int muted = 0;
 	public void Sound()
 	{
 		// Only AudioSources that exist at the time of the click are muted or unmuted.
 		AudioSource[] audios = GameObject.FindObjectsOfType<AudioSource>();
-		if (q ==0)
+		if (muted ==0)
 		{
 			
 			for (int i = 0; i < audios.Length; i++)
 			{
 				audios[i].mute=true;
 			}
-			q = 1;
+			muted = 1;
 		}
-		else if (q ==1)
+		else if (muted ==1)
 		{
 			
 			for (int i = 0; i < audios.Length; i++)
 			{
 				audios[i].mute=false;
 			}
-			q = 0;
+			muted = 0;
 		}
 	}
 }

@@ -5,7 +5,7 @@ public class SoundMute : MonoBehaviour {
 	/// <summary>
 	/// 0 means sound is on and 1 means muted. Update sets the icon from it.
 	/// </summary>
-	private static int j;
+	private static int muted;
 
 	public UISprite sound;
 
@@ -28,12 +28,12 @@ public class SoundMute : MonoBehaviour {
 
 		if(sound)
 		{
-			if(j==1)
+			if(muted==1)
 			{
 
 				sound.spriteName = "music off";
 			}
-			else if(j==0)
+			else if(muted==0)
 			{
 				sound.spriteName = "music";
 			}
@@ -43,23 +43,23 @@ public class SoundMute : MonoBehaviour {
 	public void Sound()
 	{
 		// Only sources that exist now are toggled. Sources created later are not affected.
-		AudioSource[] s = GameObject.FindObjectsOfType<AudioSource>() as AudioSource[];
+		AudioSource[] audios = GameObject.FindObjectsOfType<AudioSource>();
 
-		if(j==0)
+		if(muted==0)
 		{
-			for(int i = 0; i<s.Length; i++)
+			for(int i = 0; i<audios.Length; i++)
 			{
-				s[i].mute = true;
+				audios[i].mute = true;
 			}
-			j = 1;
+			muted = 1;
 		}
-		else if(j==1)
+		else if(muted==1)
 		{
-			for(int i = 0; i<s.Length; i++)
+			for(int i = 0; i<audios.Length; i++)
 			{
-				s[i].mute = false;
+				audios[i].mute = false;
 			}
-			j = 0;
+			muted = 0;
 		}
 	}
 
