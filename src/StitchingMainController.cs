@@ -23,12 +23,12 @@ public class StitchingMainController : MonoBehaviour {
 
 	private Animator anim6;
 
-	private bool pharm;
+	private bool spinning;
 
 	/// <summary>
 	/// Set to 1 by phirki, and TimeCalculate starts its countdown on it.
 	/// </summary>
-	public static int bukwas;
+	public static int stitching;
 
 
 	private void Awake ()
@@ -43,7 +43,7 @@ public class StitchingMainController : MonoBehaviour {
 	void Start () {
 
 		// Statics keep their values across scene loads, so they are reset here.
-		bukwas = 0;
+		stitching = 0;
 		con = 0;
 		anim1 = s1[0].GetComponent<Animator>();
 		anim2 = s1[1].GetComponent<Animator>();
@@ -62,36 +62,36 @@ public class StitchingMainController : MonoBehaviour {
 		if (ScrollingSelection.count == 1) {
 			s1[0].alpha = 1f;
 			// The style animation waits until phirki has been tapped.
-			if(pharm){
+			if(spinning){
 			anim1.enabled = true;
 				con = 1;}
 		} else if (ScrollingSelection.count == 2) {
 			s1[1].alpha = 1f;
-			if(pharm){
+			if(spinning){
 			anim2.enabled = true;
 				con = 1;}
 		} else if (ScrollingSelection.count == 3) {
 			s1[3].alpha = 1f;
-			if(pharm){
+			if(spinning){
 			anim4.enabled = true;
 				con = 1;}
 		} else if (ScrollingSelection.count == 4) {
 			s1[2].alpha = 1f;
-			if(pharm){
+			if(spinning){
 			anim3.enabled = true;
 				con = 1;}
 		} else if (ScrollingSelection.count == 5) {
 			s1[4].alpha = 1f;
-			if(pharm){
+			if(spinning){
 			anim5.enabled = true;
 				con = 1;}
 		}
 	}
 	
 	public void phirki (){
-		bukwas = 1;
+		stitching = 1;
 		GetComponent<AudioSource> ().Play ();
-		pharm = true;
+		spinning = true;
 		anim6.enabled = true;
 	}
 

@@ -32,7 +32,7 @@ private bool c;
 	// Update is called once per frame
 	void Update () {
 	
-		if (StitchingMainController.bukwas == 1 && !c) {
+		if (StitchingMainController.stitching == 1 && !c) {
 			
 			time -= Time.deltaTime;
 			// For the last five seconds, count is 1. With time starting at 48, that is after 43

@@ -176,7 +176,7 @@ public class Jobs
 		Assert.Equal (0, StitchingMainController.con);
 		G ("TimeCalculate.phr").GetComponent<Animator> ().enabled = true;
 		Run ("click StitchingMainController.phirki");
-		Assert.Equal (1, StitchingMainController.bukwas);
+		Assert.Equal (1, StitchingMainController.stitching);
 		Assert.True (Playing ("StitchingMainController"));
 		Assert.True (Animating ("StitchingMainController.phr"));
 		Assert.True (Animating ("StitchingMainController.s1[3]"));
