@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Scr : MonoBehaviour {
 
-	float ob = 4;
 	public GameObject a;
 	void Start () {
 	

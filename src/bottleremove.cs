@@ -6,7 +6,7 @@ public UISprite bot;
 /// <summary>
 /// Seconds after StartTouch.touch before the bottle hides and g is muted.
 /// </summary>
-private float ob = 3.7f;
+private float delay = 3.7f;
 
 
 	public GameObject hand;
@@ -23,8 +23,8 @@ private float ob = 3.7f;
 		
 		if (StartTouch.cont == 1 ) {
 			
-			ob -= Time.deltaTime;
-			if (ob < 0f) {
+			delay -= Time.deltaTime;
+			if (delay < 0f) {
 				
 				bot.enabled = false;
 				g.GetComponent<AudioSource>().mute = true;
