@@ -6,9 +6,9 @@ public class ScissorCheck : MonoBehaviour
 	/// yo is the delay in seconds, counted down after ScissorMove, before the cut is shown.
 	/// </summary>
 	public UISprite s;public float yo=30;
-	bool f;
+	bool shown;
 	Animator anim;
-	bool x= false;public UISprite[] s1;
+	bool cutting= false;public UISprite[] s1;
 	bool fun = false;
 	Animator anim1,anim2,anim3,anim4,anim5;
 	public UISprite c,c1,c2,c3,c4;
@@ -31,7 +31,7 @@ public class ScissorCheck : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		if(x)
+		if(cutting)
 		{
 			yo -= Time.deltaTime;
 			if(yo < 0 && !fun)
@@ -67,10 +67,10 @@ public class ScissorCheck : MonoBehaviour
 				}
 			}
 		}
-		// f makes sure s is enabled only once.
-		if (ChalkEliminator.sc == 1 && !f) {
+		// shown makes sure s is enabled only once.
+		if (ChalkEliminator.sc == 1 && !shown) {
 			s.enabled = true;
-			f = true;
+			shown = true;
 		}
 	}
 	public void ScissorMove()
@@ -78,7 +78,7 @@ public class ScissorCheck : MonoBehaviour
 		scc = 1;
 		// An AudioSource must be on this object.
 		GetComponent<AudioSource>().Play();
-		x=true;
+		cutting=true;
 		anim.enabled = true;
 	}
 }
