@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class endAnim : MonoBehaviour {
 
-private float temp;
-private float temp1;
-private float temp2;
-private bool c;
+private float alpha;
+private float alpha1;
+private float alpha2;
+private bool playing;
 
 public UISprite water;
 public UISprite water1;
@@ -29,22 +29,22 @@ public UISprite water2;
 		bottleEnd = 0;
 
 		// Read after Awake set alpha to zero, so these start at 0.
-		temp = water.color.a;
-		temp1 = water1.color.a;
-		temp2 = water2.color.a;
+		alpha = water.color.a;
+		alpha1 = water1.color.a;
+		alpha2 = water2.color.a;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
-		if(c){
+		if(playing){
 			// Adds 0.1 per frame, so the first frame after anim() already gives 0 + 0.1 = 0.1 > 0
 			// and the water shows.
-			temp += 0.1f;
-			temp1 += 0.1f;
-			temp2 += 0.1f;
+			alpha += 0.1f;
+			alpha1 += 0.1f;
+			alpha2 += 0.1f;
 			
-			if(temp >0f && temp1 >0f && temp2 >0f){
+			if(alpha >0f && alpha1 >0f && alpha2 >0f){
 				water.alpha = 1f;
 				water1.alpha = 1f;
 				water2.alpha = 1f;
@@ -54,7 +54,7 @@ public UISprite water2;
 	
 	public void anim (){
 		
-		c = true;
+		playing = true;
 		
 		// Static flag for other scripts. Start resets it to 0.
 		bottleEnd = 1;
